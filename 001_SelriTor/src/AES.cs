@@ -1,0 +1,98 @@
+using System;
+using System.Text;
+using System.Security;
+using System.Security.Cryptography;
+using System.Security.Principal;
+using System.IO;
+using System.Web.Security;
+
+namespace SelriTor
+{
+    class AES
+    {
+        public static string Encrypt(string plainText, string passPhrase, string initVector)
+        {
+            byte[] initVectorBytes = Encoding.ASCII.GetBytes(initVector);
+            byte[] plainTextBytes = Encoding.UTF8.GetBytes(plainText);
+
+            //Hash the password with MD5, the hash code is the secret key for Rijindael encryption
+            string hashedPassPhrase = FormsAuthentication.HashPasswordForStoringInConfigFile(passPhrase, "MD5");
+            byte[] key = Encoding.UTF8.GetBytes(hashedPassPhrase);
+
+            // Create a new Rijndael object.
+            RijndaelManaged rijndaelKey = new RijndaelManaged();
+
+            // Make it CBC mode (cipher block chaining)
+            rijndaelKey.Mode = CipherMode.CBC;
+
+            ICryptoTransform encryptor = rijndaelKey.CreateEncryptor(key, initVectorBytes);
+
+            // Create the streams used for encryption.
+            MemoryStream memoryStream = new MemoryStream();
+            CryptoStream cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Write);
+
+            cryptoStream.Write(plainTextBytes, 0, plainTextBytes.Length);
+            cryptoStream.FlushFinalBlock();
+
+            byte[] scrabby = memoryStream.ToArray();
+            memoryStream.Close();
+            cryptoStream.Close();
+
+            // Return the encrypted bytes from the memory stream in base64 string format 
+            String toret = Convert.ToBase64String(scrabby);
+            return toret;
+        }
+
+        public static string Decrypt(string cipherText, string passPhrase, string initVector)
+        {
+            byte[] initVectorBytes = Encoding.ASCII.GetBytes(initVector);
+            byte[] tobedec = Convert.FromBase64String(cipherText);
+
+            //Hash the password with MD5, the hash code is the secret key for Rijindael encryption
+            string hashedPassPhrase = FormsAuthentication.HashPasswordForStoringInConfigFile(passPhrase, "MD5");
+            byte[] key = Encoding.UTF8.GetBytes(hashedPassPhrase);
+
+            // Create a new Rijndael object.
+            RijndaelManaged rijndaelKey = new RijndaelManaged();
+
+            // Make it CBC mode (cipher block chaining)
+            rijndaelKey.Mode = CipherMode.CBC;
+
+            ICryptoTransform decryptor = rijndaelKey.CreateDecryptor(key, initVectorBytes);
+
+            // Create the streams used for decryption.
+            MemoryStream memoryStream = new MemoryStream(tobedec);
+            CryptoStream cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read);
+
+            // decrypt the cipher text
+            byte[] cipherTextBytes = new byte[tobedec.Length];
+            int decryptedByteCount = cryptoStream.Read(cipherTextBytes, 0, cipherTextBytes.Length);
+
+            memoryStream.Close();
+            cryptoStream.Close();
+
+            // return the decrypted plain text string
+            string plainText = Encoding.UTF8.GetString(cipherTextBytes, 0, decryptedByteCount);
+
+            return plainText;
+        }
+
+        public static string CustomizedEncrypt(string plainText)
+        {
+            string windowsID = WindowsIdentity.GetCurrent().User.Value;
+            string pluskey = AlvoLiaConfig.AESPlugKey;
+            string passkey = windowsID + pluskey;
+
+            return Encrypt(plainText, passkey, AlvoLiaConfig.AESInitVector);
+        }
+
+        public static string CustomizedDecrypt(string cipherText)
+        {
+            string windowsID = WindowsIdentity.GetCurrent().User.Value;
+            string pluskey = AlvoLiaConfig.AESPlugKey;
+            string passkey = windowsID + pluskey;
+
+            return Decrypt(cipherText, passkey, AlvoLiaConfig.AESInitVector);
+        } // END CustomizedDecrypt
+    }
+}

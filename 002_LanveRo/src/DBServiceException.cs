@@ -1,0 +1,59 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace LanveRo
+{
+    /// <summary>
+    /// Database failure that carries one of the codes below in ErrorCode; wrapped causes are kept
+    /// in InnerException.
+    /// </summary>
+    [Serializable]
+    public class DBServiceException : Exception
+    {
+        /// <summary>
+        /// Stays -1 when a constructor without a code is used. It is not written during
+        /// serialization, so a deserialized instance also reports -1.
+        /// </summary>
+        protected int errorCode = -1;
+
+        public static readonly int GENERAL_SYSTEM_ERROR = 0;
+        public static readonly int INVALID_STATE = 1;
+        /// <summary>
+        /// Thrown by DBService when an argument is null, blank or empty.
+        /// </summary>
+        public static readonly int INVALID_PARAMETER = 2;
+
+        #region CTOR
+        public DBServiceException()
+        {
+        }
+
+        public DBServiceException(string message)
+            :base(message)
+        {
+        }
+
+        public DBServiceException(int errorCode,string message):
+            base(message)
+        {
+            this.errorCode = errorCode;
+        }
+
+        protected DBServiceException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        public DBServiceException(int errorCode, string message, Exception innerException):
+            base(message,innerException)
+        {
+            this.errorCode = errorCode;
+        }
+        #endregion
+
+        public int ErrorCode
+        {
+            get { return errorCode; }
+        }
+    }
+}

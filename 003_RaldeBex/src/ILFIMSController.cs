@@ -1,0 +1,7 @@
+namespace RaldeBex
+{
+    public interface ILFIMSController
+    {
+        void SetSerialNumber();
+    }
+}

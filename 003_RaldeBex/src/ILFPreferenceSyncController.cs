@@ -1,0 +1,7 @@
+namespace RaldeBex
+{
+    public interface ILFPreferenceSyncController
+    {
+        ILFUserPreference GetUserPreference(string apiUrl, string userAuth);
+    }
+}
