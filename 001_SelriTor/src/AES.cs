@@ -5,6 +5,7 @@ using System.Security.Cryptography;
 using System.Security.Principal;
 using System.IO;
 using System.Web.Security;
+using AlvoLiaSetting;
 
 namespace SelriTor
 {

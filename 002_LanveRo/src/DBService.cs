@@ -8,6 +8,7 @@ using System.Data;
 using SelriTor;
 using log4net;
 using System.IO;
+using AlvoLiaSetting;
 
 
 namespace LanveRo

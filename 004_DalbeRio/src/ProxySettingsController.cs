@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using SelriTor;
 using System.Net;
+using AlvoLiaSetting;
 
 namespace DalbeRio
 {
@@ -21,7 +22,7 @@ namespace DalbeRio
         {
             logger.Debug("GetCurrentProxy() get called.");
             // The method returns null when ProxyToUse is None or is any value other than Manual or
-            // System.
+            // Default.
             WebProxy wp = null;
             ProxySettings localProxy = ProxySettings.Current;
             HttpProxyFactory httpPF = null;
@@ -46,11 +47,11 @@ namespace DalbeRio
 
                     wp = httpPF.Proxy;
                 }
-                // if system 
-                else if(localProxy.ProxyToUse == LFProxyToUse.System)
+                // if default 
+                else if(localProxy.ProxyToUse == LFProxyToUse.Default)
                 {
                     logger.Debug("user ie default proxy setting");
-                    // System mode also builds the proxy from the stored Address and Port. A stored
+                    // Default mode also builds the proxy from the stored Address and Port. A stored
                     // empty address, or a port outside 1 to 65536, therefore throws LFSDKException
                     // here.
                     httpPF = new HttpProxyFactory(localProxy.Address, localProxy.Port);
