@@ -55,7 +55,7 @@ namespace DalbeRio
                         "Password"
                 };
 
-                DBService dbService = new DBService(this.dataBaseName, this.dataBasePassword);
+                DBService dbService = OpenDatabase();
                 DbDataReader drResult = dbService.Select(
                     "ProxySettings",
                     selectColumns
@@ -109,7 +109,7 @@ namespace DalbeRio
                         "Address" 
                 };
 
-                DBService dbService = new DBService(this.dataBaseName, this.dataBasePassword);
+                DBService dbService = OpenDatabase();
                 DbDataReader drResult = dbService.Select(
                     "ProxySettings",
                     selectColumns
@@ -171,6 +171,19 @@ namespace DalbeRio
                 throw new LFServiceException(0, "Unexpected Error Encountered.", ex);
             }
             logger.Debug("UpdateProxySettings(LFProxyToUse proxyToUse, string address, int port, string username, string password) called successfully.");
+        }
+
+        /// <summary>
+        /// Opens the database, and creates the ProxySettings table when the database is new.
+        /// </summary>
+        private DBService OpenDatabase()
+        {
+            DBService dbService = new DBService(this.dataBaseName, this.dataBasePassword);
+            if (dbService.IsNew)
+            {
+                dbService.CreateTable("CREATE TABLE ProxySettings (ProxyToUse int, Address nvarchar(255), Port int, Username nvarchar(255), Password nvarchar(255))");
+            }
+            return dbService;
         }
 
         /// <summary>
