@@ -6,9 +6,6 @@ using AlvoLiaSetting;
 using LanveRo;
 using Xunit;
 
-// The tests share the registry and the database folder, so they run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Tests
 {
     public class DBServiceTests
