@@ -5,7 +5,7 @@
 // in windows machine 0x5409 can not be found in the windows-1252 mapping table, so it is 
 // replaced with 3F and becomes ? at the end.
 // The solution to this problem is to encode those non-ASCII chars with html encoding, so the
-// the receiver will have html representation of the chars, in this case, 吉 will be shown as &#21641; in the string.
+// the receiver will have html representation of the chars, in this case, 吉 will be shown as &#21513; in the string.
 
 using System;
 using log4net;
