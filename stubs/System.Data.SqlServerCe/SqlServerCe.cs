@@ -105,7 +105,7 @@ namespace System.Data.SqlServerCe
         {
             if (lastTransaction != null && !lastTransaction.committed)
             {
-                lastTransaction.transaction.Rollback();
+                SqlCeException.Run(() => { lastTransaction.transaction.Rollback(); return 0; });
             }
             lastTransaction = new SqlCeTransaction(SqlCeException.Run(() => connection.BeginTransaction()));
             return lastTransaction;
