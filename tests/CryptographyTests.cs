@@ -15,10 +15,15 @@ namespace Tests
             AlvoLiaPKI.GenerateXMLKeyPair(ref privateKey, ref publicKey);
             string file = Path.GetTempFileName();
             File.WriteAllText(file, "update 3.1.32");
-            string hash = AlvoLiaPKI.GenerateMD5Hash(file);
-            string signature = AlvoLiaPKI.GenerateB64Signature(file, privateKey);
-
-            AlvoLiaPKI.VerifyApplicationFile(publicKey, signature, hash, file);
+            string hash;
+            string signature;
+            // Held open for reading, as an installed program's file is while it runs.
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+            {
+                hash = AlvoLiaPKI.GenerateMD5Hash(file);
+                signature = AlvoLiaPKI.GenerateB64Signature(file, privateKey);
+                AlvoLiaPKI.VerifyApplicationFile(publicKey, signature, hash, file);
+            }
 
             string otherSignature = Convert.ToBase64String(new byte[256]);
             Assert.Throws<AlvoLiaPKIException>(() => AlvoLiaPKI.VerifyApplicationFile(publicKey, otherSignature, hash, file));

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
@@ -48,6 +49,12 @@ namespace Tests
             Assert.NotNull(second.Result.Handle);
             second.Result.Dispose();
             File.Delete(file);
+
+            // A missing file or folder is not waited for.
+            Task<LockingFileStream> missingFile = Task.Run(() => new LockingFileStream(file));
+            Task<LockingFileStream> missingFolder = Task.Run(() => new LockingFileStream(Path.Combine(file, "log.txt"), FileMode.Open, FileAccess.Read));
+            Assert.IsType<FileNotFoundException>(Assert.Throws<AggregateException>(() => missingFile.Wait(5000)).InnerException);
+            Assert.IsType<DirectoryNotFoundException>(Assert.Throws<AggregateException>(() => missingFolder.Wait(5000)).InnerException);
         }
     }
 }

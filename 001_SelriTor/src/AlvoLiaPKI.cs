@@ -175,7 +175,7 @@ namespace SelriTor
             try
             {
                 FileStream fs;
-                using (fs = new FileStream(filePath, FileMode.Open))
+                using (fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                 {
                     byte[] data = new byte[fs.Length];
                     fs.Read(data, 0, (int)fs.Length);
@@ -207,7 +207,7 @@ namespace SelriTor
 
             try
             {
-                FileStream fs = new FileStream(filePath, FileMode.Open);
+                FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                 byte[] data = new byte[fs.Length];
                 fs.Read(data, 0, (int)fs.Length);
                 fs.Close();
@@ -230,7 +230,7 @@ namespace SelriTor
         {
             try
             {
-                FileStream fs = new FileStream(filePath, FileMode.Open);
+                FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read);
                 byte[] data = new byte[fs.Length];
                 fs.Read(data, 0, (int)(fs.Length));
                 fs.Close();

@@ -14,8 +14,8 @@ namespace SelriTor
 
         public LockingFileStream(string filename)
         {
-            // The loop retries every second with no limit, so a file that stays locked or missing,
-            // which also raises IOException, blocks the constructor forever.
+            // The loop retries every second with no limit while the file is locked; a missing file
+            // or folder is not retried, and its exception leaves the constructor.
             while (fs == null)
             {
                 try
@@ -24,7 +24,7 @@ namespace SelriTor
                     // until Dispose.
                     fs = System.IO.File.Open(filename, FileMode.Open, FileAccess.ReadWrite, FileShare.None);
                 }
-                catch (IOException e)
+                catch (IOException e) when (!(e is FileNotFoundException || e is DirectoryNotFoundException))
                 {
                     logger.Debug("LockingFileStream had a IOException. Shall retry in 1 second. " + e.Message);
                     Thread.Sleep(1000);
@@ -42,7 +42,7 @@ namespace SelriTor
                     // is exclusive too.
                     fs = System.IO.File.Open(filename, mode, access);
                 }
-                catch (IOException e)
+                catch (IOException e) when (!(e is FileNotFoundException || e is DirectoryNotFoundException))
                 {
                     logger.Debug("LockingFileStream had a IOException. Shall retry in 1 second. " + e.Message);
                     Thread.Sleep(1000);
