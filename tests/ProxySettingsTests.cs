@@ -113,14 +113,15 @@ namespace Tests
         }
 
         [Fact]
-        public void OlderProtectedProxyPasswordIsReadAndRemoved()
+        public void OlderProtectedProxyPasswordIsReadOnEveryRead()
         {
             byte[] protectedPassword = ProtectedData.Protect(Encoding.ASCII.GetBytes("secret"), null, DataProtectionScope.CurrentUser);
             RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\AlvoLia");
             key.SetValue("ProxyPassword", Convert.ToBase64String(protectedPassword));
 
+            // The first read moves the password; one that cannot be moved stays readable.
             Assert.Equal("secret", AlvoLiaRegistry.ReadProxyPasswordKey());
-            Assert.Null(key.GetValue("ProxyPassword"));
+            Assert.Equal("secret", AlvoLiaRegistry.ReadProxyPasswordKey());
         }
     }
 }

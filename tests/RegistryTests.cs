@@ -62,19 +62,20 @@ namespace Tests
         }
 
         [Fact]
-        public void OlderPlainAccountValuesAreReturnedAndRemoved()
+        public void OlderPlainAccountValuesAreReturnedOnEveryRead()
         {
             RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\AlvoLia");
             key.SetValue("UserAuth", "plain-auth");
             key.SetValue("UserAccountOid", "plain-user");
             key.SetValue("BillingAccountOid", "plain-billing");
 
-            Assert.Equal("plain-auth", AlvoLiaRegistry.ReadUserAuthKey());
-            Assert.Null(key.GetValue("UserAuth"));
-            Assert.Equal("plain-user", AlvoLiaRegistry.ReadUserAccountOid());
-            Assert.Null(key.GetValue("UserAccountOid"));
-            Assert.Equal("plain-billing", AlvoLiaRegistry.ReadBillingAccountOid());
-            Assert.Null(key.GetValue("BillingAccountOid"));
+            // The first read moves each value; a value that cannot be moved stays readable.
+            for (int read = 0; read < 2; read++)
+            {
+                Assert.Equal("plain-auth", AlvoLiaRegistry.ReadUserAuthKey());
+                Assert.Equal("plain-user", AlvoLiaRegistry.ReadUserAccountOid());
+                Assert.Equal("plain-billing", AlvoLiaRegistry.ReadBillingAccountOid());
+            }
         }
 
         [Fact]

@@ -140,10 +140,12 @@ namespace SelriTor
                 // deleted, and returned as is, so a later read takes the decrypt branch instead.
                 if (!string.IsNullOrEmpty(rawOldValue))
                 {
-                    // The return flags of the rewrite and the delete are ignored, so if the write
-                    // fails the old value is still deleted and only this call returns it.
-                    CreateUserAuthKey(rawOldValue);
-                    DeleteRegKey("UserAuth");
+                    // The old value is deleted only once the rewrite has succeeded; otherwise it
+                    // stays, and the next read tries again.
+                    if (CreateUserAuthKey(rawOldValue))
+                    {
+                        DeleteRegKey("UserAuth");
+                    }
                     value = rawOldValue;
                 }
                 else if (!string.IsNullOrEmpty(rawValue))
@@ -175,8 +177,10 @@ namespace SelriTor
 
                 if (!string.IsNullOrEmpty(rawOldValue))
                 {
-                    CreateBillingAccountOid(rawOldValue);
-                    DeleteRegKey("BillingAccountOid");
+                    if (CreateBillingAccountOid(rawOldValue))
+                    {
+                        DeleteRegKey("BillingAccountOid");
+                    }
                     value = rawOldValue;
                 }
                 else if (!string.IsNullOrEmpty(rawValue))
@@ -208,8 +212,10 @@ namespace SelriTor
 
                if (!string.IsNullOrEmpty(rawOldValue))
                 {
-                    CreateUserAccountOid(rawOldValue);
-                    DeleteRegKey("UserAccountOid");
+                    if (CreateUserAccountOid(rawOldValue))
+                    {
+                        DeleteRegKey("UserAccountOid");
+                    }
                     value = rawOldValue;
                 }
                 else if (!string.IsNullOrEmpty(rawValue))
@@ -569,7 +575,7 @@ namespace SelriTor
         /// <returns></returns>
         public static String ReadProxyPasswordKey()
         {
-            // Any failure is swallowed without logging, and the result is an empty string.
+            // Any failure is logged, and the result is an empty string.
             string proxyPassword = string.Empty;
             try
             {
@@ -598,12 +604,15 @@ namespace SelriTor
                         proxyPassword = new string(passwordCharacters);
 
                         // The password is re-stored AES-encrypted as "ProxyPasswordNew", and the
-                        // DPAPI value is deleted only after that decode succeeds.
-                        CreateProxyPasswordKey(proxyPassword);
-                        DeleteRegKey("ProxyPassword");
+                        // DPAPI value is deleted only once that rewrite succeeds.
+                        if (CreateProxyPasswordKey(proxyPassword))
+                        {
+                            DeleteRegKey("ProxyPassword");
+                        }
                     }
-                    catch (Exception)
+                    catch (Exception e)
                     {
+                        logger.Error("Exception encountered while reading the old proxy password : " + e.Message + "  " + e.StackTrace);
                     }
                 }
                 else if (!string.IsNullOrEmpty(rawValue))
@@ -611,8 +620,9 @@ namespace SelriTor
                     proxyPassword = AES.CustomizedDecrypt(rawValue);
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                logger.Error("Exception encountered while opening registry : " + e.Message + "  " + e.StackTrace);
             }
             return proxyPassword;
         }
