@@ -33,6 +33,7 @@ namespace SelriTor
         protected LFControllerException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
             : base(info, context)
         {
+            this.errorCode = info.GetInt32("ErrorCode");
         }
 
         public LFControllerException(int errorCode, string message, Exception innerException)
@@ -44,6 +45,12 @@ namespace SelriTor
         public int ErrorCode
         {
             get { return errorCode; }
+        }
+
+        public override void GetObjectData(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ErrorCode", this.errorCode);
         }
 
 

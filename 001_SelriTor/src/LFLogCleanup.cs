@@ -15,7 +15,11 @@ namespace SelriTor
                 {
                     string appdatafolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
                     string logFolder = Path.Combine(appdatafolder, @"AlvoLia\Log");
-                    Directory.Delete(logFolder, true);
+                    // A folder that is not there has nothing to delete, and the flag is still cleared.
+                    if (Directory.Exists(logFolder))
+                    {
+                        Directory.Delete(logFolder, true);
+                    }
 
                     // then create a record so that the deletion oeration will not be executed next time
                     AlvoLiaRegistry.CreateValueKey(false, AlvoLiaRegistry.AlvoLiaRegistryEnum.DesktopFirstRun);
@@ -35,7 +39,10 @@ namespace SelriTor
                 {
                     string executingfolder = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
                     string logFolder = Path.Combine(executingfolder, @"Log");
-                    Directory.Delete(logFolder, true);
+                    if (Directory.Exists(logFolder))
+                    {
+                        Directory.Delete(logFolder, true);
+                    }
 
                     // then create a record so that the deletion oeration will not be executed next time
                     AlvoLiaRegistry.CreateValueKeyLocalMachine(false, AlvoLiaRegistry.AlvoLiaRegistryEnum.ComhubFirstRun);

@@ -4,8 +4,7 @@ using System.Runtime.Serialization;
 namespace SelriTor
 {
     /// <summary>
-    /// The error code is not written by GetObjectData or read back by the serialization
-    /// constructor, so a deserialized instance reports -1.
+    /// The error code is written by GetObjectData and read back by the serialization constructor.
     /// </summary>
     [Serializable]
     public class LFSDKException : Exception
@@ -75,6 +74,7 @@ namespace SelriTor
         protected LFSDKException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            this.errorCode = info.GetInt32("ErrorCode");
         }
 
         public LFSDKException(int errorCode, string message, Exception innerException)
@@ -90,5 +90,11 @@ namespace SelriTor
             get { return this.errorCode; }
         }
         #endregion
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ErrorCode", this.errorCode);
+        }
     }
 }

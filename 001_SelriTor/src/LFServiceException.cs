@@ -31,6 +31,7 @@ namespace SelriTor
         protected LFServiceException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            this.errorCode = info.GetInt32("ErrorCode");
         }
 
         public LFServiceException(int errorCode, string message, Exception innerException)
@@ -42,6 +43,12 @@ namespace SelriTor
         public int ErrorCode
         {
             get { return errorCode; }
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ErrorCode", this.errorCode);
         }
     }
 }

@@ -11,8 +11,8 @@ namespace LanveRo
     public class DBServiceException : Exception
     {
         /// <summary>
-        /// Stays -1 when a constructor without a code is used. It is not written during
-        /// serialization, so a deserialized instance also reports -1.
+        /// Stays -1 when a constructor without a code is used. It is written during serialization
+        /// and read back on deserialization.
         /// </summary>
         protected int errorCode = -1;
 
@@ -42,6 +42,7 @@ namespace LanveRo
         protected DBServiceException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            this.errorCode = info.GetInt32("ErrorCode");
         }
 
         public DBServiceException(int errorCode, string message, Exception innerException):
@@ -54,6 +55,12 @@ namespace LanveRo
         public int ErrorCode
         {
             get { return errorCode; }
+        }
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("ErrorCode", this.errorCode);
         }
     }
 }
