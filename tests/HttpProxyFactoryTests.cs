@@ -15,6 +15,9 @@ namespace Tests
             try
             {
                 Assert.Equal(new Uri("http://127.0.0.1:3128/"), HttpProxyFactory.GetProxyForURL("http://localhost/api").Address);
+                // Of a list of proxies, the first is used.
+                Environment.SetEnvironmentVariable("http_proxy", "127.0.0.1:3129; 127.0.0.1:3130");
+                Assert.Equal(new Uri("http://127.0.0.1:3129/"), HttpProxyFactory.GetProxyForURL("http://localhost/api").Address);
             }
             finally
             {

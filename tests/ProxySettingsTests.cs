@@ -78,8 +78,9 @@ namespace Tests
             Assert.Equal(new Uri("http://127.0.0.1:3128/"), proxy.Address);
             Assert.Null(proxy.Credentials);
 
-            SetCurrent(LFProxyToUse.Default, "127.0.0.2", 8080, "", "");
-            Assert.Equal(new Uri("http://127.0.0.2:8080/"), controller.GetCurrentProxy().Address);
+            // Default mode needs no address of its own: it takes the system default proxy.
+            SetCurrent(LFProxyToUse.Default, "", 0, "", "");
+            Assert.Equal(HttpProxyFactory.GetDefaultProxy().Address, controller.GetCurrentProxy().Address);
         }
 
         [Fact]

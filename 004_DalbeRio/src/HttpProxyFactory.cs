@@ -255,11 +255,11 @@ namespace DalbeRio
                     throw lfsdkex;
                 }
 
-                // Accepts 1 to 65536 inclusive. Values outside that range are rejected before
+                // Accepts 1 to 65535 inclusive. Values outside that range are rejected before
                 // WebProxy sees them.
-                if (port > 65536 || port < 1)
+                if (port > 65535 || port < 1)
                 {
-                    lfsdkex = new LFSDKException("Port  parameter is not valid (1-65536).");
+                    lfsdkex = new LFSDKException("Port  parameter is not valid (1-65535).");
                     throw lfsdkex;
                 }
 
@@ -351,9 +351,9 @@ namespace DalbeRio
                     throw lfsdkex;
                 }
 
-                if (port > 65536 || port < 1)
+                if (port > 65535 || port < 1)
                 {
-                    lfsdkex = new LFSDKException("Port  parameter is not valid (1-65536).");
+                    lfsdkex = new LFSDKException("Port  parameter is not valid (1-65535).");
                     throw lfsdkex;
                 }
 
@@ -486,9 +486,9 @@ namespace DalbeRio
                 // connection.
                 if (bresult)
                 {
-                    // lpszProxy is passed as is into WebProxy. Its format is whatever WinHTTP
-                    // returned.
-                    return GetProxy(ProxyInfo.lpszProxy);
+                    // lpszProxy may list several proxies, separated by semicolons or white space;
+                    // the first one is used.
+                    return GetProxy(ProxyInfo.lpszProxy.Split(new char[] { ';', ' ' }, StringSplitOptions.RemoveEmptyEntries)[0]);
                 }
                 else
                 {

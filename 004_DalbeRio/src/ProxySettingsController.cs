@@ -51,10 +51,9 @@ namespace DalbeRio
                 else if(localProxy.ProxyToUse == LFProxyToUse.Default)
                 {
                     logger.Debug("user ie default proxy setting");
-                    // Default mode also builds the proxy from the stored Address and Port. A stored
-                    // empty address, or a port outside 1 to 65536, therefore throws LFSDKException
-                    // here.
-                    httpPF = new HttpProxyFactory(localProxy.Address, localProxy.Port);
+                    // A factory with no exclusive proxy gives the system default proxy; the stored
+                    // Address and Port belong to Manual mode.
+                    httpPF = new HttpProxyFactory();
                     wp = httpPF.Proxy;
                 }
             }

@@ -74,6 +74,8 @@ namespace DalbeRio
                         drResult["Username"].ToString(),
                         drResult["Password"].ToString());
                 }
+                drResult.Close();
+                dbService.CloseDatabase();
             }
             catch(DBServiceException dbsex)
             {
@@ -122,6 +124,7 @@ namespace DalbeRio
                 {
                     rowCount++;
                 }
+                drResult.Close();
 
                 if (rowCount > 0)
                 {
@@ -158,7 +161,7 @@ namespace DalbeRio
                     columns.Add(colValue);
                     dbService.Insert("ProxySettings", columns);
                 }
-
+                dbService.CloseDatabase();
             }
             catch (DBServiceException dbsex)
             {
