@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using AlvoLiaSetting;
 using LanveRo;
 using Xunit;
@@ -70,6 +72,46 @@ namespace Tests
             Assert.Equal(new[] { "D'Arcy" }, Names(reopened.SelectEqual("Item", new[] { "Name" }, "Size", 9)));
             reopened.DeleteDatabase();
             Assert.False(File.Exists(Path.Combine(AlvoLiaConfig.dbDirectory, "Rows.sdf")));
+        }
+
+        [Fact]
+        public void ValuesOfOtherTypesAndOtherDatabasesAreWritten()
+        {
+            DBService db = NewDatabase("Types.sdf");
+            db.CreateTable("create table Item (Id int primary key, Name nvarchar(50), Data image, At datetime, Amount numeric(10,2))");
+            db.Insert("Item", new List<DBColumnValue>
+            {
+                new DBColumnValue("Id", typeof(int), 1),
+                new DBColumnValue("Name", typeof(string), null),
+                new DBColumnValue("Data", typeof(byte[]), new byte[] { 1, 2 }),
+            });
+
+            // Dates and decimals are not written as text in the culture of the thread.
+            DateTime at = new DateTime(2026, 12, 13, 10, 30, 0);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(1, db.UpdatebyPK("Item", "Id", 1, "At", at));
+                Assert.Equal(1, db.UpdatebyPK("Item", "Id", 1, "Amount", 1.5m));
+                Assert.Equal(1, db.Update("Item", "Id", 2, new List<DBColumnValue> { new DBColumnValue("At", typeof(DateTime), at) }));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            DbDataReader reader = db.SelectEqual("Item", new[] { "Name", "Data", "At", "Amount" }, "Id", 2);
+            Assert.True(reader.Read());
+            Assert.Equal(DBNull.Value, reader["Name"]);
+            Assert.Equal(new byte[] { 1, 2 }, reader["Data"]);
+            Assert.Equal(at, reader["At"]);
+            Assert.Equal(1.5m, reader["Amount"]);
+
+            DBService other = NewDatabase("Other.sdf");
+            other.CreateTable("create table Log (Name nvarchar(50))");
+            db.ExecuteCommandWConnStr("insert into Log (Name) values ('there')", other.ConnectionString());
+            Assert.Equal(new[] { "there" }, Names(other.Select("Log", new[] { "Name" })));
         }
 
         [Fact]

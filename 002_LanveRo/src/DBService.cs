@@ -15,7 +15,7 @@ namespace LanveRo
 {
     /// <summary>
     /// Wraps one password-protected SQL Server Compact file under AlvoLiaConfig.dbDirectory and
-    /// runs every command through one shared connection, one command at a time.
+    /// runs every command on it through one shared connection, one command at a time.
     /// </summary>
     public class DBService
     {
@@ -114,8 +114,10 @@ namespace LanveRo
                 // The encryption mode is given only when the file is created; ConnectionString,
                 // used to open it later, leaves it out.
                 String connect = String.Format(@"DataSource={0}; Password={1}; Encryption Mode=PPC2003 Compatibility;", Path.Combine(AlvoLiaConfig.dbDirectory,dataBaseName), dataBasePassword);
-                SqlCeEngine en = new SqlCeEngine(connect);
-                en.CreateDatabase();
+                using (SqlCeEngine en = new SqlCeEngine(connect))
+                {
+                    en.CreateDatabase();
+                }
             }
             catch (SqlCeException se)
             {
@@ -204,14 +206,15 @@ namespace LanveRo
             try
             {
                 string sqlScript = "update {0} set {1}={2} where {3}={4}";
-                // Values are written into the SQL text, not bound. Strings get quotes and each '
-                // becomes ''. For example O'Brien becomes 'O''Brien'. Other types use ToString()
-                // and take on its formatting.
-                string updateScript = string.Format(sqlScript, table, columnToUpdate, columnValue is string ? string.Format("'{0}'",columnValue.ToString().Replace("'","''")) : columnValue.ToString(), pkColumn, pkValue is string ? string.Format("'{0}'",pkValue.ToString().Replace("'","''")) : pkValue.ToString());
+                // Strings are written into the SQL text with quotes, and each ' becomes ''. For
+                // example O'Brien becomes 'O''Brien'. Other types are bound as parameters, so
+                // dates, booleans and decimals keep their type whatever the culture.
+                List<DBColumnValue> parameters = new List<DBColumnValue>();
+                string updateScript = string.Format(sqlScript, table, columnToUpdate, columnValue is string ? string.Format("'{0}'",columnValue.ToString().Replace("'","''")) : Parameter(parameters, "columnValue", columnValue), pkColumn, pkValue is string ? string.Format("'{0}'",pkValue.ToString().Replace("'","''")) : Parameter(parameters, "pkValue", pkValue));
                 
                 // The result is the affected-row count from ExecuteNonQuery; 0 means no row
                 // matched the key.
-                uVal = (int)SqlCommand(updateScript, true, false, null, null);
+                uVal = (int)SqlCommand(updateScript, true, true, parameters, null);
             }
             catch (Exception ex)
             {
@@ -234,6 +237,7 @@ namespace LanveRo
             try
             {
                 string condition ="";
+                List<DBColumnValue> parameters = new List<DBColumnValue>();
                 //Convert the criteria into string.
                 foreach (DBColumnValue crValue in criteria)
                 {
@@ -244,19 +248,19 @@ namespace LanveRo
                     }
                     else
                     {
-                        tmp = string.Format("{0} = {1}", crValue.ColumnName, crValue.ColumnValue.ToString());
+                        tmp = string.Format("{0} = {1}", crValue.ColumnName, Parameter(parameters, "criterion" + parameters.Count, crValue.ColumnValue));
                     }
 
                     // Criteria are joined with AND. For example a string Name=x and an int Id=5
-                    // become "Name = 'x' AND Id = 5". An empty list leaves "where" with nothing
-                    // after it.
+                    // become "Name = 'x' AND Id = @criterion0", with 5 bound to the parameter. An
+                    // empty list leaves "where" with nothing after it.
                     condition += ((condition == "") ? "" : " AND ") + tmp;
                 }
 
                 string sqlScript = "update {0} set {1}={2} where {3}";
                 {
-                    string updateScript = string.Format(sqlScript, table, columnToUpdate, columnValue is string ? string.Format("'{0}'", columnValue.ToString().Replace("'","''")) : columnValue.ToString(), condition);
-                    uVal = (int)SqlCommand(updateScript, true, false, null, null);
+                    string updateScript = string.Format(sqlScript, table, columnToUpdate, columnValue is string ? string.Format("'{0}'", columnValue.ToString().Replace("'","''")) : Parameter(parameters, "columnValue", columnValue), condition);
+                    uVal = (int)SqlCommand(updateScript, true, true, parameters, null);
                 }
             }
             catch (Exception ex)
@@ -471,9 +475,14 @@ namespace LanveRo
         {
             if (correctlyInitialized)
             {
-                if (this.myConn != null && myConn.State != ConnectionState.Closed)
+                // Taken under the command lock, so a command running on another thread finishes
+                // first.
+                lock (lock_object)
                 {
-                    this.myConn.Close();
+                    if (this.myConn != null && myConn.State != ConnectionState.Closed)
+                    {
+                        this.myConn.Close();
+                    }
                 }
             }
         }
@@ -501,8 +510,7 @@ namespace LanveRo
             try
             {
                 logger.Debug(String.Format("Exec SQL: {0}",sqlScript));
-                // Passing a connection string has no effect here, because SqlCommand always uses
-                // the shared connection.
+                // This database's own connection string, so SqlCommand uses the shared connection.
                 SqlCommand(sqlScript, true, false, null, this.ConnectionString());
             }
             catch (Exception ex)
@@ -549,6 +557,16 @@ namespace LanveRo
             }
             return _bExist;
         }
+
+        /// <summary>
+        /// Adds a value to the parameters that SqlCommand binds, and returns its name for the SQL
+        /// text.
+        /// </summary>
+        private static string Parameter(IList<DBColumnValue> parameters, string name, object value)
+        {
+            parameters.Add(new DBColumnValue(name, value.GetType(), value));
+            return "@" + name;
+        }
         
 
         /// <summary>
@@ -567,9 +585,15 @@ namespace LanveRo
 
                 try
                 {
-                    connection = GetConnection();
-                    // Each command runs in its own transaction. A failure before Commit does not
-                    // commit it; no explicit rollback is done.
+                    // A connection string for another database gets a connection of its own, closed
+                    // when the command is done.
+                    connection = (connectString == null || connectString == ConnectionString()) ? GetConnection() : new SqlCeConnection(connectString);
+                    if (connection != myConn)
+                    {
+                        connection.Open();
+                    }
+                    // Each command runs in its own transaction. A failure before Commit leaves it
+                    // uncommitted, and disposing it below rolls it back.
                     transaction = connection.BeginTransaction();
 
                     cmd = new SqlCeCommand(sqlscript, connection);
@@ -594,11 +618,11 @@ namespace LanveRo
                                     object value = null;
                                     if (values[i].TypeValue.Equals(typeof(string)))
                                     {
-                                        value = values[i].ColumnValue.ToString();
+                                        value = Convert.ToString(values[i].ColumnValue);
                                     }
                                     else
                                     {
-                                        value = Activator.CreateInstance(values[i].TypeValue);
+                                        value = values[i].TypeValue.IsValueType ? Activator.CreateInstance(values[i].TypeValue) : null;
                                     }
 
                                     // This overwrites the value prepared just above, so the raw
@@ -631,11 +655,19 @@ namespace LanveRo
                 }
                 finally
                 {
-                    // Only the command is disposed. The connection stays open for later calls, and
-                    // the transaction object is not disposed here.
+                    // The shared connection stays open for later calls. Disposing the transaction
+                    // rolls back one that was not committed, so it holds no locks.
                     if (cmd != null)
                     {
                         cmd.Dispose();
+                    }
+                    if (transaction != null)
+                    {
+                        transaction.Dispose();
+                    }
+                    if (connection != null && connection != myConn)
+                    {
+                        connection.Close();
                     }
                 }
 

@@ -49,7 +49,7 @@ namespace System.Data.SqlServerCe
         }
     }
 
-    public class SqlCeEngine
+    public class SqlCeEngine : IDisposable
     {
         private string fileName;
 
@@ -66,12 +66,18 @@ namespace System.Data.SqlServerCe
             }
             SqlCeException.Run(() => { SqliteConnection.CreateFile(fileName); return 0; });
         }
+
+        /// <summary>
+        /// The engine holds nothing open between calls.
+        /// </summary>
+        public void Dispose()
+        {
+        }
     }
 
     public class SqlCeConnection
     {
         internal SqliteConnection connection;
-        private SqlCeTransaction lastTransaction;
 
         public SqlCeConnection(string connectionString)
         {
@@ -94,28 +100,18 @@ namespace System.Data.SqlServerCe
         public void Close()
         {
             connection.Close();
-            lastTransaction = null;
         }
 
-        /// <summary>
-        /// Each transaction stands alone: one left open by a failed command is rolled back here
-        /// instead of nesting the next one, and so never commits.
-        /// </summary>
         public SqlCeTransaction BeginTransaction()
         {
-            if (lastTransaction != null && !lastTransaction.committed)
-            {
-                SqlCeException.Run(() => { lastTransaction.transaction.Rollback(); return 0; });
-            }
-            lastTransaction = new SqlCeTransaction(SqlCeException.Run(() => connection.BeginTransaction()));
-            return lastTransaction;
+            return new SqlCeTransaction(SqlCeException.Run(() => connection.BeginTransaction()));
         }
     }
 
-    public class SqlCeTransaction
+    public class SqlCeTransaction : IDisposable
     {
-        internal SqliteTransaction transaction;
-        internal bool committed;
+        private SqliteTransaction transaction;
+        private bool committed;
 
         internal SqlCeTransaction(SqliteTransaction transaction)
         {
@@ -129,6 +125,18 @@ namespace System.Data.SqlServerCe
         {
             SqlCeException.Run(() => { transaction.Commit(); return 0; });
             committed = true;
+        }
+
+        /// <summary>
+        /// Rolls back what was not committed.
+        /// </summary>
+        public void Dispose()
+        {
+            if (!committed)
+            {
+                SqlCeException.Run(() => { transaction.Rollback(); return 0; });
+            }
+            transaction.Dispose();
         }
     }
 
