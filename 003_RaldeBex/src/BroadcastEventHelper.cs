@@ -52,10 +52,12 @@ namespace RaldeBex
         {
             logger.Debug("LocallyHandleMessageArrived(string userAuth, string msg, BroadcastMessage broadcastMessage, long transferId) get called.");
             // Skips the call when no handler is subscribed; a handler that throws stops later
-            // handlers and the second log line.
-            if (this.message != null)
+            // handlers and the second log line. The field is read once, so a handler removed on
+            // another thread meanwhile cannot leave a null to call.
+            MessageArrivedHandler handler = this.message;
+            if (handler != null)
             {
-                this.message(userAuth, msg, broadcastMessage, transferId);
+                handler(userAuth, msg, broadcastMessage, transferId);
             }
             logger.Debug("LocallyHandleMessageArrived(string userAuth, string msg, BroadcastMessage broadcastMessage, long transferId) called successfully.");
         }
