@@ -487,8 +487,8 @@ namespace DalbeRio
                 if (bresult)
                 {
                     // lpszProxy may list several proxies, separated by semicolons or white space;
-                    // the first one is used.
-                    return GetProxy(ProxyInfo.lpszProxy.Split(new char[] { ';', ' ' }, StringSplitOptions.RemoveEmptyEntries)[0]);
+                    // the first one is used. It is null when no proxy is to be used.
+                    return GetProxy(ProxyInfo.lpszProxy?.Split(new char[] { ';', ' ' }, StringSplitOptions.RemoveEmptyEntries)[0]);
                 }
                 else
                 {
