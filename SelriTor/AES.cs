@@ -35,19 +35,18 @@ namespace SelriTor
             cryptoStream.Write(plainTextBytes, 0, plainTextBytes.Length);
             cryptoStream.FlushFinalBlock();
 
-            byte[] scrabby = memoryStream.ToArray();
+            byte[] encryptedBytes = memoryStream.ToArray();
             memoryStream.Close();
             cryptoStream.Close();
 
             // Return the encrypted bytes from the memory stream in base64 string format 
-            String toret = Convert.ToBase64String(scrabby);
-            return toret;
+            return Convert.ToBase64String(encryptedBytes);
         }
 
         public static string Decrypt(string cipherText, string passPhrase, string initVector)
         {
             byte[] initVectorBytes = Encoding.ASCII.GetBytes(initVector);
-            byte[] tobedec = Convert.FromBase64String(cipherText);
+            byte[] cipherTextBytes = Convert.FromBase64String(cipherText);
 
             //Hash the password with MD5, the hash code is the secret key for Rijindael encryption
             string hashedPassPhrase = FormsAuthentication.HashPasswordForStoringInConfigFile(passPhrase, "MD5");
@@ -62,18 +61,18 @@ namespace SelriTor
             ICryptoTransform decryptor = rijndaelKey.CreateDecryptor(key, initVectorBytes);
 
             // Create the streams used for decryption.
-            MemoryStream memoryStream = new MemoryStream(tobedec);
+            MemoryStream memoryStream = new MemoryStream(cipherTextBytes);
             CryptoStream cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read);
 
             // decrypt the cipher text
-            byte[] cipherTextBytes = new byte[tobedec.Length];
-            int decryptedByteCount = cryptoStream.Read(cipherTextBytes, 0, cipherTextBytes.Length);
+            byte[] plainTextBytes = new byte[cipherTextBytes.Length];
+            int decryptedByteCount = cryptoStream.Read(plainTextBytes, 0, plainTextBytes.Length);
 
             memoryStream.Close();
             cryptoStream.Close();
 
             // return the decrypted plain text string
-            string plainText = Encoding.UTF8.GetString(cipherTextBytes, 0, decryptedByteCount);
+            string plainText = Encoding.UTF8.GetString(plainTextBytes, 0, decryptedByteCount);
 
             return plainText;
         }

@@ -10,9 +10,9 @@ namespace TorviNix
         {
             // Uses the formatting culture, not CurrentUICulture.
             CultureInfo culture = CultureInfo.CurrentCulture;
-            ResourceManager rsourceManager = new ResourceManager("TorviNix.AlvoLia", typeof(LFResourceManager).Assembly);
+            ResourceManager resourceManager = new ResourceManager("TorviNix.AlvoLia", typeof(LFResourceManager).Assembly);
             // Returns null if no culture or fallback has this name; a null name throws.
-            return rsourceManager.GetString(resourceName, culture);
+            return resourceManager.GetString(resourceName, culture);
         }
     }   
 }
