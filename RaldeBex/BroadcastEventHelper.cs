@@ -24,27 +24,27 @@ namespace RaldeBex
             add
             {
                 MessageArrivedHandler initialValue;
-                MessageArrivedHandler messageArrived;
+                MessageArrivedHandler previousValue;
                 do
                 {
                     initialValue = message;
                     MessageArrivedHandler newValue = (MessageArrivedHandler)Delegate.Combine(initialValue, value);
-                    messageArrived = System.Threading.Interlocked.CompareExchange(
+                    previousValue = System.Threading.Interlocked.CompareExchange(
                         ref message, newValue, initialValue);
-                } while (messageArrived != initialValue);
+                } while (previousValue != initialValue);
             }
             remove
             {
-                MessageArrivedHandler value1;
-                MessageArrivedHandler messageArrived;
+                MessageArrivedHandler initialValue;
+                MessageArrivedHandler previousValue;
                 do
                 {
-                    value1 = message;
-                    MessageArrivedHandler newValue = (MessageArrivedHandler)Delegate.Remove(value1, value);
-                    messageArrived = System.Threading.Interlocked.CompareExchange(ref message, 
+                    initialValue = message;
+                    MessageArrivedHandler newValue = (MessageArrivedHandler)Delegate.Remove(initialValue, value);
+                    previousValue = System.Threading.Interlocked.CompareExchange(ref message, 
                         newValue, 
-                        value1);
-                } while (messageArrived != value1);
+                        initialValue);
+                } while (previousValue != initialValue);
             }
         }
 
