@@ -8,14 +8,12 @@ using SelriTor;
 namespace DalbeRio
 {
     /// <summary>
+    /// Allows setting various proxy configurations.
     /// Holds one WebProxy picked by a SetProxyExclusive overload. While none is picked, Proxy falls
     /// back to the system default proxy. Every failure is rethrown as LFSDKException carrying only
     /// the original message, so the original exception type and stack trace are lost.
     /// </summary>
     [Serializable]
-    /// <summary>
-    /// Allows setting various proxy configurations.
-    /// </summary>
     public class HttpProxyFactory
     {
         private static readonly log4net.ILog logger = 
@@ -150,10 +148,8 @@ namespace DalbeRio
         {
             logger.Debug("HttpProxyFactory(string server, int port, string user, string password) get called.");
 
-            /// <summary>
-            /// Sets proxy manually (bypass browser and application settings).
-            /// Sets proxy with user information.
-            /// </summary>
+            // Sets proxy manually (bypass browser and application settings).
+            // Sets proxy with user information.
             SetProxyExclusive(server, port, user, password);
 
             logger.Debug("HttpProxyFactory(string server, int port, string user, string password) called successfully.");
@@ -169,10 +165,8 @@ namespace DalbeRio
         {
             logger.Debug("HttpProxyFactory(string server,string user, string password) get called.");
 
-            /// <summary>
-            /// Sets proxy manually (bypass browser and application settings).
-            /// Sets proxy with user information.
-            /// </summary>
+            // Sets proxy manually (bypass browser and application settings).
+            // Sets proxy with user information.
             SetProxyExclusive(server, user, password);
             logger.Debug("HttpProxyFactory(string server,string user, string password) called successfully.");
         }
@@ -186,9 +180,7 @@ namespace DalbeRio
         {
             logger.Debug("HttpProxyFactory(string server, int port) get called.");
 
-            /// <summary>
-            /// Sets proxy manually (bypass browser and application settings).
-            /// </summary>
+            // Sets proxy manually (bypass browser and application settings).
             SetProxyExclusive(server, port);
 
             logger.Debug("HttpProxyFactory(string server, int port) called successfully.");
@@ -202,9 +194,7 @@ namespace DalbeRio
         {
             logger.Debug("HttpProxyFactory(string serveruri) get called.");
 
-            /// <summary>
-            /// Sets proxy manually (bypass browser and application settings).
-            /// </summary>
+            // Sets proxy manually (bypass browser and application settings).
             SetProxyExclusive(serveruri);
 
             logger.Debug("HttpProxyFactory(string serveruri) called successfully.");
@@ -219,7 +209,6 @@ namespace DalbeRio
             logger.Debug("GetDefaultProxy() get called.");
             // Any failure from the framework call is rewrapped as LFSDKException with the message
             // only.
-            LFSDKException lfsdkex;
             try
             {
                 logger.Debug("GetDefaultProxy() called successfully.");
@@ -227,8 +216,7 @@ namespace DalbeRio
             }
             catch (Exception ex)
             {
-                lfsdkex = new LFSDKException(ex.Message);
-                throw lfsdkex;
+                throw new LFSDKException(ex.Message);
             }
         }
 
@@ -243,7 +231,6 @@ namespace DalbeRio
         /// <returns>The WebProxy object with the full required information.</returns>
         public WebProxy SetProxyExclusive(string server, int port, string username, string password)
         {
-            LFSDKException lfsdkex;
             logger.Debug("SetProxyExclusive(string server, int port, string username, string password) get called.");
             try
             {
@@ -251,28 +238,24 @@ namespace DalbeRio
                 // the previous proxy and flag unchanged.
                 if (string.IsNullOrEmpty(server))
                 {
-                    lfsdkex = new LFSDKException("server parameter is null or empty.");
-                    throw lfsdkex;
+                    throw new LFSDKException("server parameter is null or empty.");
                 }
 
                 // Accepts 1 to 65535 inclusive. Values outside that range are rejected before
                 // WebProxy sees them.
-                if (port > 65535 || port < 1)
+                if (port > IPEndPoint.MaxPort || port < 1)
                 {
-                    lfsdkex = new LFSDKException("Port  parameter is not valid (1-65535).");
-                    throw lfsdkex;
+                    throw new LFSDKException("Port  parameter is not valid (1-65535).");
                 }
 
                 if (string.IsNullOrEmpty(username))
                 {
-                    lfsdkex = new LFSDKException("username  parameter is null or empty.");
-                    throw lfsdkex;
+                    throw new LFSDKException("username  parameter is null or empty.");
                 }
 
                 if (string.IsNullOrEmpty(password))
                 {
-                    lfsdkex = new LFSDKException("password  parameter is null or empty.");
-                    throw lfsdkex;
+                    throw new LFSDKException("password  parameter is null or empty.");
                 }
 
                 _proxy = new WebProxy(server, port);
@@ -283,8 +266,7 @@ namespace DalbeRio
             }
             catch (Exception ex)
             {
-                lfsdkex = new LFSDKException(ex.Message);
-                throw lfsdkex;
+                throw new LFSDKException(ex.Message);
             }
         }
 
@@ -299,25 +281,21 @@ namespace DalbeRio
         public WebProxy SetProxyExclusive(string server, string username, string password)
         {
             logger.Debug("SetProxyExclusive(string server,string username, string password) get called.");
-            LFSDKException lfsdkex;
             try
             {
                 if (string.IsNullOrEmpty(server))
                 {
-                    lfsdkex = new LFSDKException("server parameter is null or empty.");
-                    throw lfsdkex;
+                    throw new LFSDKException("server parameter is null or empty.");
                 }
 
                 if (string.IsNullOrEmpty(username))
                 {
-                    lfsdkex = new LFSDKException("username  parameter is null or empty.");
-                    throw lfsdkex;
+                    throw new LFSDKException("username  parameter is null or empty.");
                 }
 
                 if (string.IsNullOrEmpty(password))
                 {
-                    lfsdkex = new LFSDKException("password  parameter is null or empty.");
-                    throw lfsdkex;
+                    throw new LFSDKException("password  parameter is null or empty.");
                 }
 
                 // Here server is a full address string. The false argument means local addresses
@@ -329,8 +307,7 @@ namespace DalbeRio
             }
             catch (Exception ex)
             {
-                lfsdkex = new LFSDKException(ex.Message);
-                throw lfsdkex;
+                throw new LFSDKException(ex.Message);
             }
         }
 
@@ -342,19 +319,16 @@ namespace DalbeRio
         public WebProxy SetProxyExclusive(string server, int port)
         {
             logger.Debug("SetProxyExclusive(string server, int port) get started.");
-            LFSDKException lfsdkex;
             try
             {
                 if (string.IsNullOrEmpty(server))
                 {
-                    lfsdkex = new LFSDKException("server parameter is null or empty.");
-                    throw lfsdkex;
+                    throw new LFSDKException("server parameter is null or empty.");
                 }
 
-                if (port > 65535 || port < 1)
+                if (port > IPEndPoint.MaxPort || port < 1)
                 {
-                    lfsdkex = new LFSDKException("Port  parameter is not valid (1-65535).");
-                    throw lfsdkex;
+                    throw new LFSDKException("Port  parameter is not valid (1-65535).");
                 }
 
                 // Builds a proxy without credentials, so the proxy sees requests as anonymous.
@@ -365,8 +339,7 @@ namespace DalbeRio
             }
             catch (Exception ex)
             {
-                lfsdkex = new LFSDKException(ex.Message);
-                throw lfsdkex;
+                throw new LFSDKException(ex.Message);
             }
         }
 
@@ -377,13 +350,11 @@ namespace DalbeRio
         public WebProxy SetProxyExclusive(string serveruri)
         {
             logger.Debug("SetProxyExclusive(string serveruri) get called.");
-            LFSDKException lfsdkex;
             try
             {
                 if (string.IsNullOrEmpty(serveruri))
                 {
-                    lfsdkex = new LFSDKException("serveruri parameter is null or empty.");
-                    throw lfsdkex;
+                    throw new LFSDKException("serveruri parameter is null or empty.");
                 }
 
                 // WebProxy parses the string itself. A host with a port, such as "proxy:8080", is
@@ -395,8 +366,7 @@ namespace DalbeRio
             }
             catch (Exception ex)
             {
-                lfsdkex = new LFSDKException(ex.Message);
-                throw lfsdkex;
+                throw new LFSDKException(ex.Message);
             }
         }
 
@@ -407,7 +377,6 @@ namespace DalbeRio
         /// <returns>The WebProxy object with the full required information.</returns>
         public static WebProxy GetProxy(string ProxyServerName)
         {
-            LFSDKException lfsdkex;
             try
             {
                 logger.Debug("GetProxy(string ProxyServerName) called successfully.");
@@ -417,8 +386,7 @@ namespace DalbeRio
             }
             catch (Exception ex)
             {
-                lfsdkex = new LFSDKException(ex.Message);
-                throw lfsdkex;
+                throw new LFSDKException(ex.Message);
             }
         }
 
@@ -437,8 +405,7 @@ namespace DalbeRio
             }
             catch (Exception ex)
             {
-                LFSDKException lfsdkex = new LFSDKException(ex.Message);
-                throw lfsdkex;
+                throw new LFSDKException(ex.Message);
             }
             logger.Debug("SetGlobalProxy(string ProxyServerName) called successfully.");
         }
@@ -458,14 +425,10 @@ namespace DalbeRio
                                             WINHTTP_NO_PROXY_NAME, WINHTTP_NO_PROXY_BYPASS,
                                             0);
             bool bresult;
-            string strURL;
             WINHTTP_AUTOPROXY_OPTIONS AutoProxyOptions;
             WINHTTP_PROXY_INFO ProxyInfo;
-            LFSDKException lfsdkex;
             try
             {
-                strURL = sURL;
-
                 AutoProxyOptions = new WINHTTP_AUTOPROXY_OPTIONS();
                 ProxyInfo = new WINHTTP_PROXY_INFO();
                 // Discovery uses auto-detect by DHCP and DNS only. No config script address is
@@ -476,7 +439,7 @@ namespace DalbeRio
 
 
                 //perform the request
-                bresult = WinHttpGetProxyForUrl(hSession, strURL, ref AutoProxyOptions, ref ProxyInfo);
+                bresult = WinHttpGetProxyForUrl(hSession, sURL, ref AutoProxyOptions, ref ProxyInfo);
                 // The session handle is closed right after the lookup, before the result is turned
                 // into a WebProxy.
                 WinHttpCloseHandle(hSession);
@@ -497,8 +460,7 @@ namespace DalbeRio
             }
             catch (Exception ex)
             {
-                lfsdkex = new LFSDKException(ex.Message);
-                throw lfsdkex;
+                throw new LFSDKException(ex.Message);
             }
         }
     }
