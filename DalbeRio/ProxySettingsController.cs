@@ -130,14 +130,14 @@ namespace DalbeRio
             catch (LFServiceException lfServiceEx)
             {
                 logger.Error(lfServiceEx.Message, lfServiceEx);
-                // Both failure paths are wrapped in LFControllerException with code 0 and the
-                // generic unexpected-error prompt.
-                throw new LFControllerException(0, LFMessagePrompt.EXCEPTION_MSG_UnexpectedError, lfServiceEx);
+                // Both failure paths are wrapped in LFControllerException with GENERAL_SYSTEM_ERROR
+                // and the generic unexpected-error prompt.
+                throw new LFControllerException(LFControllerException.GENERAL_SYSTEM_ERROR, LFMessagePrompt.EXCEPTION_MSG_UnexpectedError, lfServiceEx);
             }
             catch (Exception ex)
             {
                 logger.Error(ex.Message, ex);
-                throw new LFControllerException(0, LFMessagePrompt.EXCEPTION_MSG_UnexpectedError, ex);
+                throw new LFControllerException(LFControllerException.GENERAL_SYSTEM_ERROR, LFMessagePrompt.EXCEPTION_MSG_UnexpectedError, ex);
             }
 
             logger.Debug("SetProxySettings(LFProxyToUse proxyToUse, string address, int port, string username, string password) called successfully.");

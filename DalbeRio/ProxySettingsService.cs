@@ -77,15 +77,15 @@ namespace DalbeRio
                 drResult.Close();
                 dbService.CloseDatabase();
             }
-            catch(DBServiceException dbsex)
+            catch(DBServiceException dbServiceEx)
             {
-                logger.Error(dbsex.Message, dbsex);
-                throw new LFServiceException(0, "Unexpected Error Encountered.", dbsex);
+                logger.Error(dbServiceEx.Message, dbServiceEx);
+                throw new LFServiceException(LFServiceException.GENERAL_SYSTEM_ERROR, "Unexpected Error Encountered.", dbServiceEx);
             }
             catch (Exception ex)
             {
                 logger.Error(ex.Message, ex);
-                throw new LFServiceException(0, "Unexpected Error Encountered.", ex);
+                throw new LFServiceException(LFServiceException.GENERAL_SYSTEM_ERROR, "Unexpected Error Encountered.", ex);
             }
             logger.Debug("GetProxySettings() called successfully.");
             return settings;
@@ -163,15 +163,15 @@ namespace DalbeRio
                 }
                 dbService.CloseDatabase();
             }
-            catch (DBServiceException dbsex)
+            catch (DBServiceException dbServiceEx)
             {
-                logger.Error(dbsex.Message, dbsex);
-                throw new LFServiceException(0, "Unexpected Error Encountered.", dbsex);
+                logger.Error(dbServiceEx.Message, dbServiceEx);
+                throw new LFServiceException(LFServiceException.GENERAL_SYSTEM_ERROR, "Unexpected Error Encountered.", dbServiceEx);
             }
             catch (Exception ex)
             {
                 logger.Error(ex.Message, ex);
-                throw new LFServiceException(0, "Unexpected Error Encountered.", ex);
+                throw new LFServiceException(LFServiceException.GENERAL_SYSTEM_ERROR, "Unexpected Error Encountered.", ex);
             }
             logger.Debug("UpdateProxySettings(LFProxyToUse proxyToUse, string address, int port, string username, string password) called successfully.");
         }
