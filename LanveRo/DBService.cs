@@ -241,27 +241,25 @@ namespace LanveRo
                 //Convert the criteria into string.
                 foreach (DBColumnValue crValue in criteria)
                 {
-                    string tmp ="";
+                    string clause;
                     if (crValue.TypeValue.Equals(typeof(string)))
                     {
-                        tmp = string.Format("{0} = '{1}'",crValue.ColumnName,crValue.ColumnValue.ToString().Replace("'","''"));
+                        clause = string.Format("{0} = '{1}'",crValue.ColumnName,crValue.ColumnValue.ToString().Replace("'","''"));
                     }
                     else
                     {
-                        tmp = string.Format("{0} = {1}", crValue.ColumnName, Parameter(parameters, "criterion" + parameters.Count, crValue.ColumnValue));
+                        clause = string.Format("{0} = {1}", crValue.ColumnName, Parameter(parameters, "criterion" + parameters.Count, crValue.ColumnValue));
                     }
 
                     // Criteria are joined with AND. For example a string Name=x and an int Id=5
                     // become "Name = 'x' AND Id = @criterion0", with 5 bound to the parameter. An
                     // empty list leaves "where" with nothing after it.
-                    condition += ((condition == "") ? "" : " AND ") + tmp;
+                    condition += ((condition == "") ? "" : " AND ") + clause;
                 }
 
                 string sqlScript = "update {0} set {1}={2} where {3}";
-                {
-                    string updateScript = string.Format(sqlScript, table, columnToUpdate, columnValue is string ? string.Format("'{0}'", columnValue.ToString().Replace("'","''")) : Parameter(parameters, "columnValue", columnValue), condition);
-                    uVal = (int)SqlCommand(updateScript, true, true, parameters, null);
-                }
+                string updateScript = string.Format(sqlScript, table, columnToUpdate, columnValue is string ? string.Format("'{0}'", columnValue.ToString().Replace("'","''")) : Parameter(parameters, "columnValue", columnValue), condition);
+                uVal = (int)SqlCommand(updateScript, true, true, parameters, null);
             }
             catch (Exception ex)
             {
@@ -290,8 +288,7 @@ namespace LanveRo
                 throw new DBServiceException(DBServiceException.INVALID_PARAMETER, "equalColumn cannot be blank.");
             }
 
-            string columnstring ="";
-            columnstring = string.Join(",", columns);
+            string columnstring = string.Join(",", columns);
 
             string sqlstring = string.Format("select {0} from {1} where {2}={3}", columnstring, table, equalColumn, value);
 
@@ -323,8 +320,7 @@ namespace LanveRo
                 throw new DBServiceException(DBServiceException.INVALID_PARAMETER, "equalColumn cannot be blank.");
             }
 
-            string columnstring = "";
-            columnstring = string.Join(",", columns);
+            string columnstring = string.Join(",", columns);
 
             string sqlstring = string.Format("select {0} from {1} where {2}={3}", columnstring, table, equalColumn, value);
 
@@ -362,8 +358,7 @@ namespace LanveRo
                 throw new DBServiceException(DBServiceException.INVALID_PARAMETER, "value cannot be blank.");
             }
 
-            string columnstring = "";
-            columnstring = string.Join(",", columns);
+            string columnstring = string.Join(",", columns);
 
             string sqlstring = string.Format("select {0} from {1} where {2}='{3}'", columnstring, table, equalColumn, value.Replace("'", "''"));
 
@@ -386,8 +381,7 @@ namespace LanveRo
         /// </summary>
         public DbDataReader SelectEqualASC(string table, string[] columns, string equalColumn, string value, string sortColumn)
         {
-            string columnstring = "";
-            columnstring = string.Join(",", columns);
+            string columnstring = string.Join(",", columns);
 
             // A null value is matched as the empty string ''.
             string sqlstring = string.Format("select {0} from {1} where {2}='{3}' order by {4} asc", columnstring, table, equalColumn, (value ?? "").Replace("'", "''"), sortColumn);
@@ -416,8 +410,7 @@ namespace LanveRo
                 throw new DBServiceException(DBServiceException.INVALID_PARAMETER, "columns should have at least 1 element.");
             }
 
-            string columnstring = "";
-            columnstring = string.Join(",", columns);
+            string columnstring = string.Join(",", columns);
 
             string sqlstring = string.Format("select {0} from {1}", columnstring, table);
 
@@ -449,8 +442,7 @@ namespace LanveRo
                 throw new DBServiceException(DBServiceException.INVALID_PARAMETER, "sortColumn cannot be blank.");
             }
 
-            string columnstring = "";
-            columnstring = string.Join(",", columns);
+            string columnstring = string.Join(",", columns);
 
             string sqlstring = string.Format("select {0} from {1} ORDER BY {2} ASC", columnstring, table, sortColumn);
 
