@@ -90,11 +90,9 @@ namespace SelriTor
                 MemoryStream memoryStream;
                 using (memoryStream = new MemoryStream())
                 {
-                    CryptoStream cryptoStream;
-                    using (cryptoStream = new CryptoStream(memoryStream, rijndaelKey.CreateEncryptor(rijKey, rijIV), CryptoStreamMode.Write))
+                    using (CryptoStream cryptoStream = new CryptoStream(memoryStream, rijndaelKey.CreateEncryptor(rijKey, rijIV), CryptoStreamMode.Write))
                     {
-                        StreamWriter streamWriter;
-                        using (streamWriter = new StreamWriter(cryptoStream))
+                        using (StreamWriter streamWriter = new StreamWriter(cryptoStream))
                         {
                             streamWriter.Write(xmlPvKey);
                         }
@@ -139,14 +137,11 @@ namespace SelriTor
                 Byte[] rijIV = GeneratePasswordKey(rijndaelKey.BlockSize, password);
 
                 Byte[] cipherBytes = System.Convert.FromBase64String(base64Cypher);
-                MemoryStream memoryStream;
-                using (memoryStream = new MemoryStream(cipherBytes))
+                using (MemoryStream memoryStream = new MemoryStream(cipherBytes))
                 {
-                    CryptoStream cryptoStream;
-                    using (cryptoStream = new CryptoStream(memoryStream, rijndaelKey.CreateDecryptor(rijKey, rijIV), CryptoStreamMode.Read))
+                    using (CryptoStream cryptoStream = new CryptoStream(memoryStream, rijndaelKey.CreateDecryptor(rijKey, rijIV), CryptoStreamMode.Read))
                     {
-                        StreamReader streamReader;
-                        using (streamReader = new StreamReader(cryptoStream))
+                        using (StreamReader streamReader = new StreamReader(cryptoStream))
                         {
                             plainXMLKey = streamReader.ReadToEnd();
                         }
@@ -174,8 +169,7 @@ namespace SelriTor
         {
             try
             {
-                FileStream fs;
-                using (fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read))
                 {
                     byte[] data = new byte[fs.Length];
                     fs.Read(data, 0, (int)fs.Length);
@@ -216,9 +210,7 @@ namespace SelriTor
                 RSACryptoServiceProvider provider = new RSACryptoServiceProvider();
                 provider.FromXmlString(xmlPrivateKey);
                 byte[] result = provider.SignData(data, new MD5CryptoServiceProvider());
-                string base64 = Convert.ToBase64String(result);
-
-                return base64;
+                return Convert.ToBase64String(result);
             }
             catch (Exception e)
             {
